@@ -1,0 +1,65 @@
+using System.Collections;
+using UnityEngine;
+ 
+/// <summary>
+/// Bonus worth 25 points. It shows for 3 seconds, then stays off-screen until returning sets
+/// plus25Visable again.
+/// </summary>
+public class plus25 : MonoBehaviour {
+		
+	public static bool plus25oN;
+	private float postionX;
+	private float postionY;
+	public static bool plus25Visable;
+	public static bool Resetp25;
+
+	public void pressed() {
+        Musicman.PlaySound("mid");
+        	      BlockBehaviour.Counter += 25;
+		MoveAway ();
+		StartCoroutine ("returning");
+	}
+	/// <summary>
+	/// Above 1000 points the delay is 15 to 19 seconds, otherwise 20 to 29, because the int Range
+	/// excludes its upper bound.
+	/// </summary>
+	IEnumerator returning() {
+		if (BlockBehaviour.Counter > 1000) {
+			yield return new WaitForSeconds (Random.Range (15, 20));
+		} else {
+			yield return new WaitForSeconds (Random.Range (20, 30));
+		}
+		plus25Visable = true;
+	}
+	void MoveAway(){
+		postionX= -194f;
+		
+
+		postionY= -105f;
+		Vector2 position = new Vector2(postionX,postionY);
+		gameObject.transform.position = position;
+	}
+
+	void MoveIn(){
+		postionX =Random.Range(-2.25f, 2.32f);
+		postionY =Random.Range(4f, -4.17f);
+		Vector2 position = new Vector2(postionX,postionY);
+		gameObject.transform.position = position;
+	}
+		
+	void Update () {
+	if (plus25Visable == true) {
+			MoveIn ();
+			plus25Visable = false;
+			StartCoroutine ("vanish");
+			}
+	if (Resetp25 == true) {
+			MoveAway ();
+		}
+	}
+			IEnumerator vanish(){
+			yield return new WaitForSeconds(3f);
+			plus25Visable = false;
+			MoveAway ();
+	}
+}
