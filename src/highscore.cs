@@ -14,7 +14,7 @@ public class highscore : MonoBehaviour {
 	
 	private const string privateCode = "YOUR_DREAMLO_PRIVATE_CODE";
 	private const string publicCode = "YOUR_DREAMLO_PUBLIC_CODE";
-	private const string webURL = "http://dreamlo.com/lb/";
+	private static string webURL => System.Environment.GetEnvironmentVariable ("DREAMLO_URL") ?? "http://dreamlo.com/lb/";
 
 	public static string name_field;
 
