@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -116,7 +117,7 @@ namespace UnityEngine
         /// <summary>The scenes by build index: a name and what builds its objects.</summary>
         public static readonly List<(string name, Action build)> scenes = new List<(string, Action)>();
         public static List<GameObject> objects { get; private set; } = new List<GameObject>();
-        public static string scene;
+        public static string scene { get; private set; }
         internal static int? sceneToLoad;
 
         public static void Frame(float deltaTime)
@@ -131,14 +132,7 @@ namespace UnityEngine
             }
             Time.deltaTime = deltaTime;
             Time.time += deltaTime;
-            List<MonoBehaviour> live = new List<MonoBehaviour>();
-            foreach (GameObject o in objects.ToArray())
-            {
-                if (o.activeInHierarchy)
-                {
-                    live.AddRange(o.components.FindAll(c => c is MonoBehaviour).ConvertAll(c => (MonoBehaviour)c));
-                }
-            }
+            List<MonoBehaviour> live = objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
             foreach (MonoBehaviour b in live.FindAll(b => !b.awoken))
             {
                 b.awoken = true;
