@@ -24,7 +24,7 @@ public static class Scenes
     }
 
     /// <summary>A name taps that object while it is active and on screen; "type TEXT" fills the name
-    /// field; "wait SECONDS" lets that much game time pass. Each but wait takes one frame.</summary>
+    /// field ("type" alone empties it); "wait SECONDS" lets that much game time pass. Each but wait takes one frame.</summary>
     public static void Run(string command)
     {
         if (command.StartsWith("wait "))
@@ -36,10 +36,11 @@ public static class Scenes
             }
             return;
         }
-        GameObject target = GameObject.Find(command.StartsWith("type ") ? "name" : command);
-        if (command.StartsWith("type ") && target != null)
+        bool typing = command == "type" || command.StartsWith("type ");
+        GameObject target = GameObject.Find(typing ? "name" : command);
+        if (typing && target != null)
         {
-            target.GetComponent<InputField>().text = command.Substring(5);
+            target.GetComponent<InputField>().text = command.Substring(4).Trim();
         }
         else if (target != null && OnScreen(target) && target.GetComponent<Button>() != null)
         {
