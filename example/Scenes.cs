@@ -91,7 +91,7 @@ public static class Scenes
     }
 
     /// <summary>Pickups wait at (-194, y) off-screen; the screen spans a few units around the centre.</summary>
-    static bool OnScreen(GameObject o) => Math.Abs(o.transform.position.x) < 10 && Math.Abs(o.transform.position.y) < 10;
+    public static bool OnScreen(GameObject o) => Math.Abs(o.transform.position.x) < 10 && Math.Abs(o.transform.position.y) < 10;
 
     static GameObject Make(string name, bool active = true)
     {

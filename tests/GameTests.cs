@@ -46,7 +46,7 @@ public class GameTests
 
     static string Text(string name) => GameObject.Find(name).GetComponent<Text>().text;
 
-    static bool Shown(string name) => GameObject.Find(name) is GameObject o && Math.Abs(o.transform.position.x) < 10;
+    static bool Shown(string name) => GameObject.Find(name) is GameObject o && Scenes.OnScreen(o);
 
     /// <summary>Lets time pass, a second at a time, until the object is on screen.</summary>
     static void WaitFor(string name)
@@ -56,6 +56,15 @@ public class GameTests
             Scenes.Run("wait 1");
         }
         Assert.True(Shown(name), name + " never came");
+    }
+
+    /// <summary>Opens a round long enough for any pickup (x50 first comes after 80 to 199 seconds,
+    /// past a plain round) and waits until this one is on screen.</summary>
+    static void RoundUntil(string pickup)
+    {
+        Open(1);
+        BlockBehaviour.timer = 300f;
+        WaitFor(pickup);
     }
 
     [Fact]
@@ -140,10 +149,7 @@ public class GameTests
     [InlineData("x50", 50)]
     public void MultiplierScoresItsFactorForThreeSeconds(string pickup, int factor)
     {
-        Open(1);
-        // x50 first comes after 80 to 199 seconds, past a plain round.
-        BlockBehaviour.timer = 300f;
-        WaitFor(pickup);
+        RoundUntil(pickup);
         Scenes.Run(pickup);
         int before = BlockBehaviour.Counter;
         Scenes.Run("block");
@@ -159,9 +165,7 @@ public class GameTests
     [InlineData("p25", 25)]
     public void PointPickupAddsItsPoints(string pickup, int points)
     {
-        Open(1);
-        BlockBehaviour.timer = 300f;
-        WaitFor(pickup);
+        RoundUntil(pickup);
         int before = BlockBehaviour.Counter;
         Scenes.Run(pickup);
         Assert.Equal(before + points, BlockBehaviour.Counter);
