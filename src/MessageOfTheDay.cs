@@ -89,7 +89,7 @@ public class MessageOfTheDay : MonoBehaviour
         {
             text.GetComponent<Text>().text = "'Kobe' is for accuracy, 'Yeet' is for distance";
         }
-        if (randomMsg == 21)
+        if (randomMsg == 14)
         {
             text.GetComponent<Text>().text = "'Kobe' is for accuracy, 'Yeet' is for distance";
         }

@@ -96,7 +96,7 @@ public class Musicman : MonoBehaviour {
 			Audiosrc.PlayOneShot (nek);
 			break;	
 		case "hehe": 
-			Audiosrc.PlayOneShot (ohyeah);
+			Audiosrc.PlayOneShot (hehe);
 			break;	
 		case "skra": 
 			Audiosrc.PlayOneShot (skra);

@@ -89,14 +89,8 @@ public class GameTests
     [Fact]
     public void MenuShowsATipOfTheDay()
     {
-        // One roll in twenty has no tip, so the menu may need opening again.
-        string tip = "";
-        for (int i = 0; i < 5 && tip == ""; i++)
-        {
-            Open(0);
-            tip = Text("tip");
-        }
-        Assert.NotEqual("", tip);
+        Open(0);
+        Assert.NotEqual("", Text("tip"));
     }
 
     [Fact]
