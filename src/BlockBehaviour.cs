@@ -313,32 +313,32 @@ public class BlockBehaviour : MonoBehaviour
                 if (x2multi.x2oN)
                 {
                     x3multii.x3oN = false;
-                    x5multi.IsX5Active = false;
-                    x8multi.IsX8Active = false;
+                    x5multi.x5oN = false;
+                    x8multi.x8oN = false;
                     x10multi.x10oN = false;
                     x50multi.x50oN = false;
                 }
                 if (x3multii.x3oN)
                 {
                     x2multi.x2oN = false;
-                    x5multi.IsX5Active = false;
-                    x8multi.IsX8Active = false;
+                    x5multi.x5oN = false;
+                    x8multi.x8oN = false;
                     x10multi.x10oN = false;
                     x50multi.x50oN = false;
                 }
-                if (x5multi.IsX5Active)
+                if (x5multi.x5oN)
                 {
                     x2multi.x2oN = false;
                     x3multii.x3oN = false;
-                    x8multi.IsX8Active = false;
+                    x8multi.x8oN = false;
                     x10multi.x10oN = false;
                     x50multi.x50oN = false;
                 }
-                if (x8multi.IsX8Active)
+                if (x8multi.x8oN)
                 {
                     x2multi.x2oN = false;
                     x3multii.x3oN = false;
-                    x5multi.IsX5Active = false;
+                    x5multi.x5oN = false;
                     x10multi.x10oN = false;
                     x50multi.x50oN = false;
                 }
@@ -346,47 +346,47 @@ public class BlockBehaviour : MonoBehaviour
                 {
                     x2multi.x2oN = false;
                     x3multii.x3oN = false;
-                    x5multi.IsX5Active = false;
-                    x8multi.IsX8Active = false;
+                    x5multi.x5oN = false;
+                    x8multi.x8oN = false;
                     x50multi.x50oN = false;
                 }
                 if (x50multi.x50oN)
                 {
                     x2multi.x2oN = false;
                     x3multii.x3oN = false;
-                    x5multi.IsX5Active = false;
-                    x8multi.IsX8Active = false;
+                    x5multi.x5oN = false;
+                    x8multi.x8oN = false;
                     x10multi.x10oN = false;
                 }
                 
 
                 // After the clearing above, at most one multiplier is on, so exactly one of these
                 // additions applies.
-                if (!x2multi.x2oN && !x3multii.x3oN && !x5multi.IsX5Active && !x8multi.IsX8Active && !x10multi.x10oN && !x50multi.x50oN)
+                if (!x2multi.x2oN && !x3multii.x3oN && !x5multi.x5oN && !x8multi.x8oN && !x10multi.x10oN && !x50multi.x50oN)
                 {
                     Counter = Counter + 1;
                 }
-                if (x2multi.x2oN && !x10multi.x10oN && !x8multi.IsX8Active && !x3multii.x3oN && !x5multi.IsX5Active && !x50multi.x50oN)
+                if (x2multi.x2oN && !x10multi.x10oN && !x8multi.x8oN && !x3multii.x3oN && !x5multi.x5oN && !x50multi.x50oN)
                 {
                     Counter = Counter + 2;
                 }
-                if (x3multii.x3oN && !x10multi.x10oN && !x8multi.IsX8Active && !x2multi.x2oN && !x5multi.IsX5Active && !x50multi.x50oN)
+                if (x3multii.x3oN && !x10multi.x10oN && !x8multi.x8oN && !x2multi.x2oN && !x5multi.x5oN && !x50multi.x50oN)
                 {
                     Counter = Counter + 3;
                 }
-                if (x5multi.IsX5Active && !x10multi.x10oN && !x8multi.IsX8Active && !x2multi.x2oN && !x3multii.x3oN && !x50multi.x50oN)
+                if (x5multi.x5oN && !x10multi.x10oN && !x8multi.x8oN && !x2multi.x2oN && !x3multii.x3oN && !x50multi.x50oN)
                 {
                     Counter = Counter + 5;
                 }
-                if (x8multi.IsX8Active && !x10multi.x10oN && !x2multi.x2oN && !x3multii.x3oN && !x5multi.IsX5Active && !x50multi.x50oN)
+                if (x8multi.x8oN && !x10multi.x10oN && !x2multi.x2oN && !x3multii.x3oN && !x5multi.x5oN && !x50multi.x50oN)
                 {
                     Counter = Counter + 8;
                 }
-                if (x10multi.x10oN && !x8multi.IsX8Active && !x2multi.x2oN && !x3multii.x3oN && !x5multi.IsX5Active && !x50multi.x50oN)
+                if (x10multi.x10oN && !x8multi.x8oN && !x2multi.x2oN && !x3multii.x3oN && !x5multi.x5oN && !x50multi.x50oN)
                 {
                     Counter = Counter + 10;
                 }
-                if (x50multi.x50oN && !x10multi.x10oN && !x8multi.IsX8Active && !x2multi.x2oN && !x3multii.x3oN && !x5multi.IsX5Active)
+                if (x50multi.x50oN && !x10multi.x10oN && !x8multi.x8oN && !x2multi.x2oN && !x3multii.x3oN && !x5multi.x5oN)
                 {
                     Counter = Counter + 50;
                 }
@@ -650,9 +650,9 @@ public class BlockBehaviour : MonoBehaviour
             x2multi.x2Visable = false;
             x3multii.x3oN = false;
             x3multii.x3Visable = false;
-            x5multi.IsX5Active = false;
+            x5multi.x5oN = false;
             x5multi.x5Visable = false;
-            x8multi.IsX8Active = false;
+            x8multi.x8oN = false;
             x8multi.x8Visable = false;
             x10multi.x10oN = false;
             x10multi.x10Visable = false;

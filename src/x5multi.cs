@@ -4,7 +4,7 @@ using UnityEngine;
 
 public class x5multi : MonoBehaviour {
 
-    public static bool IsX5Active;
+    public static bool x5oN;
     float postionX;
     float postionY;
     public static bool x5Selected;
@@ -34,10 +34,10 @@ public class x5multi : MonoBehaviour {
     {
         // Static flag, so any script can read whether x5 is active; it stays true for the full
         // three seconds after the press.
-        IsX5Active = true;
+        x5oN = true;
         MoveAway();
         yield return new WaitForSeconds(3f);
-        IsX5Active = false;
+        x5oN = false;
         Debug.Log("x5OFF");
         x5Selected = false;
     }

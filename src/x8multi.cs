@@ -4,7 +4,7 @@ using UnityEngine;
 
 public class x8multi : MonoBehaviour {
 
-    public static bool IsX8Active;
+    public static bool x8oN;
     float postionX;
     float postionY;
     public static bool x8Selected;
@@ -33,10 +33,10 @@ public class x8multi : MonoBehaviour {
     {
         // Pressing again before the three seconds end starts a second timer, and the first one to
         // finish clears the flag early.
-        IsX8Active = true;
+        x8oN = true;
         MoveAway();
         yield return new WaitForSeconds(3f);
-        IsX8Active = false;
+        x8oN = false;
         Debug.Log("x8OFF");
         x8Selected = false;
     }
