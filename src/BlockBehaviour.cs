@@ -428,8 +428,8 @@ public class BlockBehaviour : MonoBehaviour
         // the two.
         postionY = Random.Range(4f, -4.17f);
 
-        Vector2 offset = new Vector2(postionX, postionY);
-        block.transform.position = offset;
+        Vector2 position = new Vector2(postionX, postionY);
+        block.transform.position = position;
         blockedClicked = 0;
     }
     /// <summary>

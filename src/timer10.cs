@@ -34,17 +34,17 @@ public class timer10 : MonoBehaviour {
     {
         postionX = -194f;
         postionY = -105f;
-        Vector2 pos1 = new Vector2(postionX, postionY);
-        gameObject.transform.position = pos1;
+        Vector2 position = new Vector2(postionX, postionY);
+        gameObject.transform.position = position;
     }
 
     void MoveIn()
     {
         postionX = Random.Range(-2.25f, 2.32f);
         postionY = Random.Range(4f, -4.17f);
-        Vector2 pos1 = new Vector2(postionX, postionY);
+        Vector2 position = new Vector2(postionX, postionY);
 
-        gameObject.transform.position = pos1;
+        gameObject.transform.position = position;
     }
 
     // Update is called once per frame

@@ -47,8 +47,8 @@ public class x5multi : MonoBehaviour {
     {
         postionX = -194f;
         postionY = -105f;
-        Vector2 pos1 = new Vector2(postionX, postionY);
-        gameObject.transform.position = pos1;
+        Vector2 position = new Vector2(postionX, postionY);
+        gameObject.transform.position = position;
     }
 
     void MoveIn()
@@ -56,9 +56,9 @@ public class x5multi : MonoBehaviour {
         postionX = Random.Range(-2.25f, 2.32f);
         // Random.Range accepts min above max, so y still lands between -4.17 and 4.
         postionY = Random.Range(4f, -4.17f);
-        Vector2 pos1 = new Vector2(postionX, postionY);
+        Vector2 position = new Vector2(postionX, postionY);
 
-        gameObject.transform.position = pos1;
+        gameObject.transform.position = position;
     }
 
     // Update is called once per frame
