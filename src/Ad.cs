@@ -31,10 +31,9 @@ public class Ad : MonoBehaviour
             // If no ad is ready, the press shows nothing; the check is not retried.
             if (Monetization.IsReady(video_ad))
             {
-                ShowAdPlacementContent ad = null;
                 // The "as" cast yields null when the placement content is not a showable ad, and
                 // the null check below skips it.
-                ad = Monetization.GetPlacementContent(video_ad) as ShowAdPlacementContent;
+                ShowAdPlacementContent ad = Monetization.GetPlacementContent(video_ad) as ShowAdPlacementContent;
 
                 if (ad != null)
                 {
@@ -53,8 +52,7 @@ public class Ad : MonoBehaviour
 
             if (Monetization.IsReady(video_ad))
             {
-                ShowAdPlacementContent ad = null;
-                ad = Monetization.GetPlacementContent(video_ad) as ShowAdPlacementContent;
+                ShowAdPlacementContent ad = Monetization.GetPlacementContent(video_ad) as ShowAdPlacementContent;
 
                 if (ad != null)
                 {

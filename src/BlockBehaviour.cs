@@ -302,8 +302,6 @@ public class BlockBehaviour : MonoBehaviour
         if (timer > 0)
         {
             Debug.Log("clicked");
-            // boxColor is not read anywhere below; the colour comes from blockedClicked in Update.
-            int boxColor = Random.Range(1, 5);
             blockedClicked = blockedClicked + 1;
             click = true;
             

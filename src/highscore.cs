@@ -63,7 +63,7 @@ public class highscore : MonoBehaviour {
 		if (name_field == string.Empty) {
 			print ("Uploading...");
 			name_field = "No_Name" + Random.Range (1,900);
-			AddNewHighscore (name_field.ToString (), BlockBehaviour.Counter);
+			AddNewHighscore (name_field, BlockBehaviour.Counter);
 			StartCoroutine ("HighscoreScreen");
 		} 		
 			else if (name_field.Contains("nigger") || name_field.Contains("Nigger")){

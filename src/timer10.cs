@@ -25,7 +25,7 @@ public class timer10 : MonoBehaviour {
     IEnumerator returning()
     {
         yield return new WaitForSeconds(Random.Range(10, 15));
-        timer10Visable = true; ;
+        timer10Visable = true;
     }
 
 
