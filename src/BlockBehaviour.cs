@@ -394,7 +394,7 @@ public class BlockBehaviour : MonoBehaviour
                 if (click == true)
                 {
                     Musicman.PlaySound("yes");
-                    StartCoroutine("test");
+                    StartCoroutine("delayedRespawn");
                     
                 }
                 // On the sixth tap before the block moves, "top" plays; Update then adds the
@@ -434,7 +434,7 @@ public class BlockBehaviour : MonoBehaviour
     /// Each tap starts its own copy, so rapid taps queue several moves, each 0.65 to 0.9 seconds
     /// after its tap.
     /// </summary>
-    IEnumerator test()
+    IEnumerator delayedRespawn()
     {
 
         yield return new WaitForSeconds(Random.Range(0.65f, 0.9f));
